@@ -132,8 +132,8 @@ namespace Persian_Subtitle_Encoding_Fixer
 
 			FileInfo finfo = new FileInfo(_filePath);
 			groupBox3.Text = finfo.Name;
-			Preview();
 			MakeFormLonger();
+			Preview();
 		}
 
 		void Preview()
@@ -176,8 +176,8 @@ namespace Persian_Subtitle_Encoding_Fixer
 
 		void MakeFormLonger()
 		{
-			// Each newly loaded file starts again from the first encoding. This runs after
-			// Preview, so that first preview and this reset both use index 0.
+			// Each newly loaded file starts again from the first encoding. This runs before
+			// Preview, so the first preview of each file uses index 0.
 			_encodingIndex = 0;
 			if (this.Height != _maxFormHeight)
 			{

@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Persian_Subtitle_Encoding_Fixer
@@ -12,7 +13,9 @@ namespace Persian_Subtitle_Encoding_Fixer
         static void Main()
         {
             // Visual styles and the text rendering default have to be set before any form is
-            // created, so these calls come before the Form1 constructor.
+            // created, so these calls come before the Form1 constructor. The code-page encodings
+            // (x-mac-arabic, DOS-720) are registered before Form1 can preview with them.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Form1 frm1 = new Form1();
