@@ -313,8 +313,8 @@ namespace Persian_Subtitle_Encoding_Fixer
 
 		private void lblAbout_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			AboutBoxDialog f = new AboutBoxDialog();
-			f.ShowDialog();
+			using (AboutBoxDialog f = new AboutBoxDialog())
+				f.ShowDialog();
 		}
 
 		protected override void Dispose(bool disposing)
